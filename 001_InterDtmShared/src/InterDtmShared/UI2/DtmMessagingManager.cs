@@ -147,9 +147,9 @@ namespace InterDtmShared.UI2
                 // we cannot use the class level logging methods.
                 System.Text.StringBuilder sb = new System.Text.StringBuilder();
                 sb.AppendLine("Unhandled exception");
-                // A null sender or exception throws here, and the catch below then drops the whole
-                // entry.
-                sb.AppendLine("  Sender: " + exceptionSender.ToString());
+                // A null sender (Mono raises ThreadException without one) is logged as empty; a null
+                // exception throws here, and the catch below then drops the whole entry.
+                sb.AppendLine("  Sender: " + exceptionSender);
                 sb.AppendLine("  Message: " + ex.Message);
                 sb.AppendLine("  Stack Trace: " + ex.StackTrace);
 
