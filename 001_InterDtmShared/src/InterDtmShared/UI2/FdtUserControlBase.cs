@@ -131,10 +131,10 @@ namespace InterDtmShared.UI2
                 AppDomain.CurrentDomain.UnhandledException += UnhandledException;
 
                 InvokeId = invokeId;
-                FunctionId = ExtractFunctionId(functionCall);
 
                 DtmMessagingManager = new DtmMessagingManager(dtm);
                 GlobalDtmMessagingManager = DtmMessagingManager;
+                FunctionId = ExtractFunctionId(functionCall);
             }
             catch (Exception ex)
             {
