@@ -57,31 +57,32 @@ public class DialogTests : IDisposable
         };
     }
 
-    [Fact]
-    public void SetViewNlsData_SetsTextsOfDialogsAndMessageBoxes()
+    /// <summary>
+    /// The caption of the discard question's message box and the filter of the field viewer's
+    /// open dialog.
+    /// </summary>
+    private (string Caption, string Filter) ShownTexts()
     {
         _host.Dtm.Answers["hasUnsavedData"] = "true";
         string caption = null, filter = null;
 
         Ask("AssistQueryDiscardUnsavedData", "", box => { caption = box.Text; Host.Click(box, "Yes"); });
         Ask("AssistBrowseFieldViewerArchiveFileToOpen", _folder, dialog => { filter = FileTypeBox(dialog).Text; Host.Click(dialog, "Cancel"); });
+        return (caption, filter);
+    }
 
-        Assert.Equal("Frage", caption);
-        Assert.Equal("Feldarchiv (*.fva)", filter);
+    [Fact]
+    public void SetViewNlsData_SetsTextsOfDialogsAndMessageBoxes()
+    {
+        Assert.Equal(("Frage", "Feldarchiv (*.fva)"), ShownTexts());
     }
 
     [Fact]
     public void SetViewNlsData_Unreadable_GivesEnglishTexts()
     {
         _host.Dtm.Send("MainOperationView", "SetViewNlsData", "<UI2><LabelItem tag=\"messageCaption\" label=\"Frage\"/></UI2>");
-        _host.Dtm.Answers["hasUnsavedData"] = "true";
-        string caption = null, filter = null;
 
-        Ask("AssistQueryDiscardUnsavedData", "", box => { caption = box.Text; Host.Click(box, "Yes"); });
-        Ask("AssistBrowseFieldViewerArchiveFileToOpen", _folder, dialog => { filter = FileTypeBox(dialog).Text; Host.Click(dialog, "Cancel"); });
-
-        Assert.Equal("App", caption);
-        Assert.Equal("Archive files ()", filter);
+        Assert.Equal(("App", "Archive files ()"), ShownTexts());
     }
 
     [Fact]
