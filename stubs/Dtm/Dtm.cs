@@ -71,10 +71,11 @@ namespace Stubs
         public void Send(string viewId, string id, string content)
         {
             var ui = Ui;
-            if (ui == null)
+            var registration = Registration;
+            if (ui == null || registration == null)
                 Console.WriteLine("DTM: no UI is registered for {0}", id);
             else
-                ui.HandleMessage(Registration[2], viewId, id, content);
+                ui.HandleMessage(registration[2], viewId, id, content);
         }
     }
 }
