@@ -21,6 +21,24 @@ public class MessagingTests
     }
 
     [Fact]
+    public void DtmMessage_FromUiThreadWhileAnotherThreadWaitsForADialog_ReachesPage()
+    {
+        using (var host = new Host().Open())
+        {
+            Host.OnNextDialog(dialog =>
+            {
+                host.Dtm.Send("MainOperationView", "ShowData", "meanwhile");
+                Host.Click(dialog, "Cancel");
+            });
+            var browse = Task.Run(() => host.Dtm.Send("MainOperationView", "AssistBrowseFieldViewerDefaultFolder", ""));
+            Host.Pump(() => browse.IsCompleted);
+
+            Assert.Equal("SendMessageToAngularApp ShowData meanwhile", host.PageLines.Last());
+            Assert.Equal(new[] { "" }, host.Received("AssistBrowseFieldViewerDefaultFolder#Result"));
+        }
+    }
+
+    [Fact]
     public void DtmMessage_ReachesPageOnlyForItsInvokeIdAndView()
     {
         using (var host = new Host().Open())

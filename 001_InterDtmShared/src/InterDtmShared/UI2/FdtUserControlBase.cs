@@ -84,23 +84,24 @@ namespace InterDtmShared.UI2
 
         void IUI2Messaging.HandleMessage(string invokeId, string viewId, string id, string content)
         {
-            lock (_syncObject)
-                if (Synchronizer.InvokeRequired)
-                {
-                    Synchronizer.Invoke(new HandleMessageDelegate(SynchronizedHandleMessage), new object[] { invokeId, viewId, id, content });
-                }
-                else
-                {
+            // The lock is not held while waiting for the UI thread, which may itself be waiting for it.
+            if (Synchronizer.InvokeRequired)
+            {
+                Synchronizer.Invoke(new HandleMessageDelegate(SynchronizedHandleMessage), new object[] { invokeId, viewId, id, content });
+            }
+            else
+            {
+                lock (_syncObject)
                     SynchronizedHandleMessage(invokeId, viewId, id, content);
-                }
+            }
         }
 
         string IUI2Messaging.QueryMessage(string invokeId, string viewId, string id)
         {
+            if (Synchronizer.InvokeRequired)
+                return (string)Synchronizer.Invoke(new QueryMessageDelegate(SynchronizedQueryMessage), new object[] { invokeId, viewId, id });
             lock(_syncObject)
-                return Synchronizer.InvokeRequired 
-                    ? (string)Synchronizer.Invoke(new QueryMessageDelegate(SynchronizedQueryMessage), new object[] { invokeId, viewId, id }) 
-                    : SynchronizedQueryMessage(invokeId, viewId, id);
+                return SynchronizedQueryMessage(invokeId, viewId, id);
         }
 
         #endregion
