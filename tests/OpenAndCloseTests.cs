@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Xunit;
 
@@ -85,6 +86,21 @@ public class OpenAndCloseTests
             Assert.Equal(new[] { "hasUnsavedData", "IsCloseViewAllowed" }, host.Queried.Skip(1));
             Assert.Equal(new[] { "MainOperationView" }, host.Received("ViewTerminatedNotification"));
             Assert.Null(host.Dtm.Ui);
+        }
+    }
+
+    [Fact]
+    public void PrepareToRelease_BeforeAppHasStarted_StopsItsStart()
+    {
+        using (var host = new Host())
+        {
+            Assert.True(host.Init());
+            Assert.True(host.ActiveX.PrepareToRelease());
+
+            var startDelayOver = DateTime.Now.AddSeconds(2);
+            Host.Pump(() => DateTime.Now > startDelayOver);
+
+            Assert.EndsWith("/TalbeRo/Index.html", host.WebView.Url);
         }
     }
 

@@ -59,7 +59,12 @@ namespace InterDtmShared.UI2
             {
                 _browser.NewWindow -= OnNewWindow;
                 _browser.BeforeContextMenu -= OnBeforeContextMenu;
+                _browser.LoadCompleted -= OnLoadCompleted;
             }
+
+            // A start that is still waiting for the starter page or the startup delay is dropped.
+            _startupTimer?.Dispose();
+            _startupTimer = null;
 
             DotNetAngularBridge.Terminate();
             DotNetAngularBridge = null;
