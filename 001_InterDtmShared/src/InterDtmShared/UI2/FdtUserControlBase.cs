@@ -143,6 +143,7 @@ namespace InterDtmShared.UI2
                 {
                     DtmMessagingManager.LogException(invokeId, string.Empty, ex);
                 }
+                return false;
             }
             return true;
         }
@@ -153,9 +154,9 @@ namespace InterDtmShared.UI2
         {
             try
             {
-                DtmMessagingManager.UnregisterAllViews();
-                DtmMessagingManager.UnregisterUiFromDtm();
-                DtmMessagingManager.Terminate();
+                DtmMessagingManager?.UnregisterAllViews();
+                DtmMessagingManager?.UnregisterUiFromDtm();
+                DtmMessagingManager?.Terminate();
                 DtmMessagingManager = null;
                 GlobalDtmMessagingManager = null;
 

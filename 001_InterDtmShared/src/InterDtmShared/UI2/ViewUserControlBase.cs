@@ -98,7 +98,7 @@ namespace InterDtmShared.UI2
                 if (url.StartsWith(@"file:///"))
                 {
                     url = url.Replace("file:///", "");
-                    url = url.Replace("%20", " ");
+                    url = Uri.UnescapeDataString(url);
                 }
 
                 try
