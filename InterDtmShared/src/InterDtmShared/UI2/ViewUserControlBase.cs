@@ -48,12 +48,12 @@ namespace InterDtmShared.UI2
             DotNetAngularBridge.LogMessage(".NET garbage collector started");
             GC.Collect();
             DotNetAngularBridge.LogMessage(".NET garbage collector finished");
-            ViewSupporter.MessagesToDtm.HandleMessage(InvokeId, ViewId, "ViewInitializedNotification", ViewId);
+            ViewSupporter.MessagesToDtm.HandleMessage(InvokeId, ViewId, MessageIds.ViewInitializedNotification, ViewId);
         }
 
         internal void Terminate()
         {
-            ViewSupporter.MessagesToDtm.HandleMessage(InvokeId, ViewId, "ViewTerminatedNotification", ViewId);
+            ViewSupporter.MessagesToDtm.HandleMessage(InvokeId, ViewId, MessageIds.ViewTerminatedNotification, ViewId);
 
             if (_browser != null)
             {
@@ -73,7 +73,7 @@ namespace InterDtmShared.UI2
 
         internal virtual void StartAngularApp(string folderName)
         {
-            var urlStarterPage = string.Format("file:///{0}/{1}", InterDtmShared.UI2.DotNetAngularInterop.TechnologyBridge.GetAssemblyFolderPath(), folderName + "/Index.html");
+            var urlStarterPage = string.Format("file:///{0}/{1}", TechnologyBridge.GetAssemblyFolderPath(), folderName + "/" + FileAndFolderNames.AngularAppIndexFileName);
             _browser.LoadCompleted += OnLoadCompleted;
             _browser.LoadUrl(urlStarterPage);
 
@@ -179,7 +179,7 @@ namespace InterDtmShared.UI2
                 return;
             }
 
-            if ((viewId == ViewId) || (viewId == "AnyView"))
+            if ((viewId == ViewId) || (viewId == ViewIds.AnyView))
             {
                 DotNetAngularBridge.SendMessageToAngularApp(id, content);
             }
@@ -201,7 +201,7 @@ namespace InterDtmShared.UI2
 
             // Handle specific messages here at the .NET frame level, if needed.
             // In such a case, return 'true'.
-            if (id == "InitializeApp")
+            if (id == MessageIds.InitializeApp)
             {
                 AngularAppIsInitialized = true;
             }
@@ -211,7 +211,7 @@ namespace InterDtmShared.UI2
         
         protected string BuildAngularAppRelativeUrl(string uiFolderName, string angularAppFolderName)
         {
-            return uiFolderName + "/" + angularAppFolderName + "/Index.html";
+            return uiFolderName + "/" + angularAppFolderName + "/" + FileAndFolderNames.AngularAppIndexFileName;
         }
 
         #endregion

@@ -12,6 +12,8 @@ using ViewUserControl = InterDtmShared.UI2.ViewUserControlBase;
 
 namespace JalmeZa.UI2.MainUI
 {
+    using JalmeZa.UI2.Shared;
+
     /// <summary>
     /// Exposed to COM under MyProgId and MyGuid. MyProgId is also the identity passed to the
     /// messaging manager, so changing it affects both registration and messaging.
@@ -68,9 +70,9 @@ namespace JalmeZa.UI2.MainUI
                 // Only the exact reply "false" stops startup. Any other reply, including an empty
                 // one, continues.
                 var enoughMem = ((IViewSupporter)DtmMessagingManager).MessagesToDtm.QueryMessage(
-                    InvokeId, "MainOperationView", "IsEnoughMemoryAvailable");
+                    InvokeId, ViewIds.MainOperationView, MessageIds.IsEnoughMemoryAvailable);
 
-                if (enoughMem == "false")
+                if (enoughMem == XmlConsts.Value_False)
                 {
                     // No view exists yet, so Terminate only does the base cleanup here.
                     Terminate();
@@ -82,8 +84,8 @@ namespace JalmeZa.UI2.MainUI
 
                 // The view is built only for function id "2020". Terminate checks the same id
                 // before tearing it down.
-                if (FunctionId == "2020")
-                    CreateAndStartView(ref _mainOperationViewUserControl, "MainOperationView",
+                if (FunctionId == DtmFunctionIds.MainOperation)
+                    CreateAndStartView(ref _mainOperationViewUserControl, ViewIds.MainOperationView,
                         nameof(_mainOperationViewUserControl), 1);
 
                 // The dialogs live as long as the control, so these are only starting values that
@@ -115,7 +117,7 @@ namespace JalmeZa.UI2.MainUI
             try
             {
                 // base.Terminate below still runs when tearing down the view throws.
-                if (FunctionId == "2020")
+                if (FunctionId == DtmFunctionIds.MainOperation)
                     TerminateView(_mainOperationViewUserControl);
             }
             catch (Exception ex)
@@ -138,13 +140,13 @@ namespace JalmeZa.UI2.MainUI
 
             try
             {
-                if (id == "SetViewNlsData")
+                if (id == MessageIds.SetViewNlsData)
                 {
                     ApplyNlsStrings(content);
                     result = true;
                 }
 
-                else if (id == "AssistBrowseFlashSelectContainer")
+                else if (id == MessageIds.AssistBrowseFlashSelectContainer)
                 {
                     // The filter is checked before the dialog opens, so a stale file name is
                     // cleared first.
@@ -152,32 +154,32 @@ namespace JalmeZa.UI2.MainUI
                     result = true;
                 }
 
-                else if (id == "AssistBrowseFieldViewerArchiveFileToOpen")
+                else if (id == MessageIds.AssistBrowseFieldViewerArchiveFileToOpen)
                 {
                     AssistBrowseFileToOpen(viewId, id, content, CheckFilterChanged(GetFieldViewerFileFilter()));
                     result = true;
                 }
 
-                else if (id == "AssistBrowseFieldViewerArchiveFileToSave")
+                else if (id == MessageIds.AssistBrowseFieldViewerArchiveFileToSave)
                 {
                     AssistBrowseFileToSave(viewId, id, content, CheckFilterChanged(GetFieldViewerFileFilter()));
                     result = true;
                 }
 
-                else if (id == "AssistBrowseFieldViewerDefaultFolder")
+                else if (id == MessageIds.AssistBrowseFieldViewerDefaultFolder)
                 {
-                    AssistBrowseFolder("AssistBrowseFieldViewerDefaultFolder", viewId, content);
+                    AssistBrowseFolder(MessageIds.AssistBrowseFieldViewerDefaultFolder, viewId, content);
                     result = true;
                 }
 
-                else if (id == "AssistBrowseSnapshotViewerArchiveFileToOpen")
+                else if (id == MessageIds.AssistBrowseSnapshotViewerArchiveFileToOpen)
                 {
                     AssistBrowseFileToOpen(viewId, id, content,
                         CheckFilterChanged(GetSnapshotViewerFileFilter()));
                     result = true;
                 }
 
-                else if (id == "AssistBrowseSnapshotViewerArchiveFileToSave")
+                else if (id == MessageIds.AssistBrowseSnapshotViewerArchiveFileToSave)
                 {
                     AssistBrowseFileToSave(viewId, id, content,
                         CheckFilterChanged(GetSnapshotViewerFileFilter()));
@@ -185,22 +187,22 @@ namespace JalmeZa.UI2.MainUI
                 }
 
                 else if (
-                    id == "AssistBrowseSnapshotViewerDefaultFolder")
+                    id == MessageIds.AssistBrowseSnapshotViewerDefaultFolder)
                 {
-                    AssistBrowseFolder("AssistBrowseSnapshotViewerDefaultFolder", viewId, content);
+                    AssistBrowseFolder(MessageIds.AssistBrowseSnapshotViewerDefaultFolder, viewId, content);
                     result = true;
                 }
 
-                else if (id == "AssistQueryDiscardUnsavedData")
+                else if (id == MessageIds.AssistQueryDiscardUnsavedData)
                 {
                     AssistQueryDiscardUnsavedData(viewId, content);
                     result = true;
                 }
 
                 else if (
-                    id == "AssistBrowseFlashReportBuilderSettingsOutputFolder")
+                    id == MessageIds.AssistBrowseFlashReportBuilderSettingsOutputFolder)
                 {
-                    AssistBrowseFolder("AssistBrowseFlashReportBuilderSettingsOutputFolder", viewId, content);
+                    AssistBrowseFolder(MessageIds.AssistBrowseFlashReportBuilderSettingsOutputFolder, viewId, content);
                     result = true;
                 }
             }
@@ -245,22 +247,22 @@ namespace JalmeZa.UI2.MainUI
 
                 // If ViewNlsData is absent, viewNlsData is null and the first lookup throws, so
                 // every string falls back to the defaults below.
-                var viewNlsData = doc.DocumentElement?.SelectSingleNode("ViewNlsData") as XmlElement;
-                _nlsCloseViewNotAllowed = GetLabelOfTaggedElement(viewNlsData, "closeViewDenied");
-                _nlsCloseUiUnsavedDataQuery = GetLabelOfTaggedElement(viewNlsData, "closeUiUnsavedDataQuery");
-                _nlsUnsavedOnlineDataQuery = GetLabelOfTaggedElement(viewNlsData, "unsavedOnlineDataQuery");
-                _nlsArchiveIsModifiedQuery = GetLabelOfTaggedElement(viewNlsData, "archiveIsModifiedQuery");
+                var viewNlsData = doc.DocumentElement?.SelectSingleNode(XmlConsts.Tag_ViewNlsData_Main) as XmlElement;
+                _nlsCloseViewNotAllowed = GetLabelOfTaggedElement(viewNlsData, XmlConsts.Value_CloseViewDenied);
+                _nlsCloseUiUnsavedDataQuery = GetLabelOfTaggedElement(viewNlsData, XmlConsts.Value_CloseUiUnsavedDataQuery);
+                _nlsUnsavedOnlineDataQuery = GetLabelOfTaggedElement(viewNlsData, XmlConsts.Value_UnsavedOnlineDataQuery);
+                _nlsArchiveIsModifiedQuery = GetLabelOfTaggedElement(viewNlsData, XmlConsts.Value_ArchiveIsModifiedQuery);
                 _nlsFlashContainerFileFilterDescription =
-                    GetLabelOfTaggedElement(viewNlsData, "flashContainerFileFilterDescription");
-                _nlsFlashContainerFileFilter = GetLabelOfTaggedElement(viewNlsData, "flashContainerFileFilter");
+                    GetLabelOfTaggedElement(viewNlsData, XmlConsts.Value_FlashContainerFileFilterDescription);
+                _nlsFlashContainerFileFilter = GetLabelOfTaggedElement(viewNlsData, XmlConsts.Value_FlashContainerFileFilter);
                 _nlsFieldViewerArchiveFileFilterDescription =
-                    GetLabelOfTaggedElement(viewNlsData, "fieldViewerFileFilterDescription");
-                _nlsFieldViewerArchiveFileFilter = GetLabelOfTaggedElement(viewNlsData, "fieldViewerFileFilter");
+                    GetLabelOfTaggedElement(viewNlsData, XmlConsts.Value_FieldViewerArchiveFileFilterDescription);
+                _nlsFieldViewerArchiveFileFilter = GetLabelOfTaggedElement(viewNlsData, XmlConsts.Value_FieldViewerArchiveFileFilter);
                 _nlsSnapshotViewerArchiveFileFilterDescription =
-                    GetLabelOfTaggedElement(viewNlsData, "snapshotViewerFileFilterDescription");
+                    GetLabelOfTaggedElement(viewNlsData, XmlConsts.Value_SnapshotViewerArchiveFileFilterDescription);
                 _nlsSnapshotViewerArchiveFileFilter =
-                    GetLabelOfTaggedElement(viewNlsData, "snapshotViewerFileFilter");
-                _nlsMessageCaption = GetLabelOfTaggedElement(viewNlsData, "messageCaption");
+                    GetLabelOfTaggedElement(viewNlsData, XmlConsts.Value_SnapshotViewerArchiveFileFilter);
+                _nlsMessageCaption = GetLabelOfTaggedElement(viewNlsData, XmlConsts.Value_ArchiveMessageCaption);
             }
             catch (Exception)
             {
@@ -291,7 +293,7 @@ namespace JalmeZa.UI2.MainUI
             }
             catch (Exception ex)
             {
-                DtmMessagingManager?.LogException(InvokeId, "AnyView", ex);
+                DtmMessagingManager?.LogException(InvokeId, InterDtmShared.UI2.ViewIds.AnyView, ex);
                 return true;
             }
         }
@@ -305,32 +307,32 @@ namespace JalmeZa.UI2.MainUI
         private bool DiscardUnsavedDataHelper(string mode)
         {
             var queryText = _nlsCloseUiUnsavedDataQuery;
-            if (mode.Equals("unsavedFieldViewerOnlineData") ||
-                            mode.Equals("unsavedSnapshotViewerOnlineData"))
+            if (mode.Equals(XmlConsts.Value_QueryDiscardMode_UnsavedFieldViewerOnlineData) ||
+                            mode.Equals(XmlConsts.Value_QueryDiscardMode_UnsavedSnapshotViewerOnlineData))
             {
                 queryText = _nlsUnsavedOnlineDataQuery;
             }
-            else if (mode.Equals("fieldViewerArchiveIsModified") || mode.Equals("snapshotViewerArchiveIsModified"))
+            else if (mode.Equals(XmlConsts.Value_QueryDiscardMode_FieldViewerArchiveIsModified) || mode.Equals(XmlConsts.Value_QueryDiscardMode_SnapshotViewerArchiveIsModified))
             {
                 queryText = _nlsArchiveIsModifiedQuery;
             }
 
-            var msgId = "hasUnsavedData";
-            if (mode.Equals("unsavedFieldViewerOnlineData") || mode.Equals("fieldViewerArchiveIsModified"))
+            var msgId = MessageIds.HasUnsavedData;
+            if (mode.Equals(XmlConsts.Value_QueryDiscardMode_UnsavedFieldViewerOnlineData) || mode.Equals(XmlConsts.Value_QueryDiscardMode_FieldViewerArchiveIsModified))
             {
-                msgId = "hasUnsavedFieldViewerData";
+                msgId = MessageIds.HasUnsavedFieldViewerData;
             }
-            else if (mode.Equals("unsavedSnapshotViewerOnlineData") || mode.Equals("snapshotViewerArchiveIsModified"))
+            else if (mode.Equals(XmlConsts.Value_QueryDiscardMode_UnsavedSnapshotViewerOnlineData) || mode.Equals(XmlConsts.Value_QueryDiscardMode_SnapshotViewerArchiveIsModified))
             {
-                msgId = "hasUnsavedSnapshotViewerData";
+                msgId = MessageIds.HasUnsavedSnapshotViewerData;
             }
 
             var viewHasUnsavedData = ((IViewSupporter)DtmMessagingManager).MessagesToDtm.QueryMessage(
-                InvokeId, "MainOperationView", msgId);
+                InvokeId, ViewIds.MainOperationView, msgId);
 
             // Only the exact reply "true" counts as unsaved data. An empty or other reply skips
             // the prompt.
-            if (viewHasUnsavedData != "true")
+            if (viewHasUnsavedData != XmlConsts.Value_True)
             {
                 return true;
             }
@@ -348,8 +350,8 @@ namespace JalmeZa.UI2.MainUI
         {
             // Only the exact reply "false" blocks closing. Any other reply allows it.
             var viewIsCloseAllowed = ((IViewSupporter)DtmMessagingManager).MessagesToDtm.QueryMessage(
-                                         InvokeId, "MainOperationView", "IsCloseViewAllowed") !=
-                                     "false";
+                                         InvokeId, ViewIds.MainOperationView, MessageIds.IsCloseViewAllowed) !=
+                                     XmlConsts.Value_False;
 
             if (!viewIsCloseAllowed)
             {
@@ -371,8 +373,8 @@ namespace JalmeZa.UI2.MainUI
                 var discardAllowed = DiscardUnsavedDataHelper(mode);
 
                 ((IViewSupporter)DtmMessagingManager).MessagesToDtm.HandleMessage(
-                    InvokeId, viewId, MessageIds.MessageResultId("AssistQueryDiscardUnsavedData"),
-                    discardAllowed ? "true" : "false");
+                    InvokeId, viewId, MessageIds.MessageResultId(MessageIds.AssistQueryDiscardUnsavedData),
+                    discardAllowed ? XmlConsts.Value_True : XmlConsts.Value_False);
             }
             catch (Exception ex)
             {
@@ -485,10 +487,10 @@ namespace JalmeZa.UI2.MainUI
         /// </summary>
         private string GetLabelOfTaggedElement(XmlElement element, string tagValue)
         {
-            var xPath = "LabelItem[@tag='" + tagValue + "']";
+            var xPath = XmlConsts.Tag_LabelItem + "[@" + XmlConsts.Tag_Tag + "='" + tagValue + "']";
             var xmlElement = element.SelectSingleNode(xPath) as XmlElement;
 
-            return xmlElement != null ? xmlElement.GetAttribute("label") : string.Empty;
+            return xmlElement != null ? xmlElement.GetAttribute(XmlConsts.Tag_Label) : string.Empty;
         }
         
         /// <summary>

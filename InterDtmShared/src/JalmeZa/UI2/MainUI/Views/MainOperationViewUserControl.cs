@@ -5,6 +5,8 @@ using InterDtmShared.UI2;
 
 namespace JalmeZa.UI2.MainUI.Views
 {
+    using JalmeZa.UI2.Shared;
+
     internal class MainOperationViewUserControl : ViewUserControlBase
     {
         private System.ComponentModel.IContainer components;
@@ -20,7 +22,7 @@ namespace JalmeZa.UI2.MainUI.Views
         /// </summary>
         protected override string GetAngularAppRelativeUrl()
         {
-            return BuildAngularAppRelativeUrl("TalbeRo", "MainOperationAngularApp");
+            return BuildAngularAppRelativeUrl("TalbeRo", FileAndFolderNames.MainOperationApp);
         }
 
         protected override void Dispose(bool disposing)
