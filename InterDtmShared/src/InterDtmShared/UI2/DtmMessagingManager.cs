@@ -109,8 +109,7 @@ namespace InterDtmShared.UI2
             // Logging must never throw into its caller, so any failure here is dropped silently.
             try
             {
-                string content = message;
-                _messagesToDtm.HandleMessage(invokeId, viewId, MessageIds.LogMessage, content);
+                _messagesToDtm.HandleMessage(invokeId, viewId, MessageIds.LogMessage, message);
             }
             catch
             {

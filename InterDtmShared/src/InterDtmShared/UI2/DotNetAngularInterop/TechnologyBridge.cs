@@ -86,9 +86,8 @@ namespace InterDtmShared.UI2.DotNetAngularInterop
                 ShutdownAngularApp();
             }
 
-            var relativeAppPath = relativeAngularAppUrl;
             var assemblyPath = GetAssemblyFolderPath();
-            string requestUrlStr = string.Format("file:///{0}/{1}", assemblyPath, relativeAppPath);
+            string requestUrlStr = string.Format("file:///{0}/{1}", assemblyPath, relativeAngularAppUrl);
 
             LogMessage("AngularApp URL:   " + requestUrlStr);
 
@@ -395,14 +394,12 @@ namespace InterDtmShared.UI2.DotNetAngularInterop
 
             internal void DebugOutForMessageToBrowser(string message, long timeStamp = 0)
             {
-                var temp = ">> " + message;
-                DebugOut(temp, timeStamp);
+                DebugOut(">> " + message, timeStamp);
             }
 
             internal void DebugOutForMessageFromBrowser(string message, long timeStamp = 0)
             {
-                var temp = "<< " + message;
-                DebugOut(temp, timeStamp);
+                DebugOut("<< " + message, timeStamp);
             }
 
             internal void DebugOut(string message, long timeStamp = 0)
